@@ -1,6 +1,5 @@
 using System;
 using MySqlConnector;
-using ScriptBuilder;
 
 namespace ScriptBuilder.Tests {
     /// <summary>
