@@ -75,13 +75,14 @@ namespace ScriptBuilder {
                     // Clearing the selection leaves SelectedIndex at -1 until the user picks a
                     // database, which validated() reports as missing.
                     comboBoxDatabases.SelectedIndex = -1;
-                    _isLoading = false;
                 } else {
                     comboBoxDatabases.DataSource = null;
                 }
             } catch (Exception ex) {
                 err = ex;
                 throw new Exception("Setting combo for databases", err);
+            } finally {
+                _isLoading = false;
             }
         }
 
@@ -107,13 +108,14 @@ namespace ScriptBuilder {
                     // With no table selected, the grid keeps its previous columns until the user
                     // picks a table.
                     comboBoxTables.SelectedIndex = -1;
-                    _isLoading = false;
                 } else {
                     comboBoxTables.DataSource = null;
                 }
             } catch (Exception ex) {
                 err = ex;
                 throw new Exception("Setting combo for tables", err);
+            } finally {
+                _isLoading = false;
             }
         }
         /// <summary>
@@ -238,10 +240,11 @@ namespace ScriptBuilder {
                         linkLabelViewFile.Visible = true;
                     }
 
-                    System.IO.StreamWriter _file = new System.IO.StreamWriter(textBoxSaveAs.Text);
-                    _file.Write(sqlText);
-                    _file.Flush();
-                    _file.Close();
+                    using (System.IO.StreamWriter _file = new System.IO.StreamWriter(textBoxSaveAs.Text)) {
+                        _file.Write(sqlText);
+                        _file.Flush();
+                        _file.Close();
+                    }
 
                     MessageBox.Show("Done.");
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using MySqlConnector;
 using Xunit;
 using static ScriptBuilder.Tests.FormAccess;
 
@@ -33,6 +34,27 @@ namespace ScriptBuilder.Tests {
                 Assert.Equal(new[] { "name", "id", "born" }, rows.Select(r => r.Cells["colTarget"].Value.ToString()));
                 Assert.Equal(new[] { false, true, false },
                     rows.Select(r => Convert.ToBoolean(((DataRowView)r.DataBoundItem)["id_col"])));
+            }
+        }
+
+        [Fact]
+        public void a_list_that_fails_to_load_leaves_the_form_working() {
+            string login = _db.Name + "_gone";
+            _db.execute("CREATE USER '" + login + "'@'localhost' IDENTIFIED BY '" + TestDatabase.Password + "'");
+            DBAccess gone = new DBAccess(TestDatabase.Server, login, TestDatabase.Password);
+            _db.execute("DROP USER '" + login + "'@'localhost'");
+            MySqlConnection.ClearAllPools();
+
+            using (frmMain form = new frmMain()) {
+                form.Show();
+                setField(form, "dba", gone);
+                Assert.ThrowsAny<Exception>(() => call(form, "setComboDB", true));
+                Assert.ThrowsAny<Exception>(() => call(form, "setComboTables", _db.Name, true));
+
+                setField(form, "dba", new DBAccess(TestDatabase.Server, TestDatabase.Login, TestDatabase.Password));
+                call(form, "setComboDB", true);
+                field<ComboBox>(form, "comboBoxDatabases").SelectedValue = _db.Name;
+                Assert.NotNull(field<ComboBox>(form, "comboBoxTables").DataSource);
             }
         }
 
