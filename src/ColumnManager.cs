@@ -37,7 +37,6 @@ namespace ScriptBuilder {
         /// an empty string when no row matches.
         /// </summary>
         public string generateSQL(string tableName, string whereClause) {
-            Exception err = null;
             StringBuilder sql = new StringBuilder();
 
             try {
@@ -60,8 +59,7 @@ namespace ScriptBuilder {
                     sql.Append(insert).Append(string.Join(", ", values)).Append(");").Append(Environment.NewLine);
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception("Generating SQL for " + tableName, err);
+                throw new Exception("Generating SQL for " + tableName, ex);
             }
             return sql.ToString();
         }

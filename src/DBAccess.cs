@@ -14,8 +14,6 @@ namespace ScriptBuilder {
         /// A connection is opened once here, so a wrong server or login fails at once.
         /// </summary>
         public DBAccess(string server, string login, string password) {
-            Exception err = null;
-
             try {
                 MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
                 builder.Server = server;
@@ -28,8 +26,7 @@ namespace ScriptBuilder {
                     conn.Open();
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception("Connecting to " + server, err);
+                throw new Exception("Connecting to " + server, ex);
             }
         }
 
@@ -82,7 +79,6 @@ namespace ScriptBuilder {
         }
 
         private DataTable fill(string doing, string sql, params MySqlParameter[] parameters) {
-            Exception err = null;
             DataTable table = new DataTable();
 
             try {
@@ -92,8 +88,7 @@ namespace ScriptBuilder {
                     new MySqlDataAdapter(cmd).Fill(table);
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception(doing, err);
+                throw new Exception(doing, ex);
             }
             return table;
         }

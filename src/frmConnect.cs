@@ -13,14 +13,11 @@ namespace ScriptBuilder {
         /// A failed connection shows why and leaves the dialog open for another try.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e) {
-            Exception err = null;
-
             try {
                 access = new DBAccess(textBoxServer.Text, textBoxLogin.Text, textBoxPassword.Text);
                 this.DialogResult = DialogResult.OK;
             } catch (Exception ex) {
-                err = ex;
-                ErrorHandler.DisplayError(err);
+                ErrorHandler.DisplayError(ex);
             }
         }
     }

@@ -55,8 +55,6 @@ namespace ScriptBuilder {
         /// binding.
         /// </summary>
         private void setComboDB(bool direction) {
-            Exception err = null;
-
             if(_isLoading) {
                 return;
             }
@@ -79,8 +77,7 @@ namespace ScriptBuilder {
                     comboBoxDatabases.DataSource = null;
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception("Setting combo for databases", err);
+                throw new Exception("Setting combo for databases", ex);
             } finally {
                 _isLoading = false;
             }
@@ -91,8 +88,6 @@ namespace ScriptBuilder {
         /// databaseName holds.
         /// </summary>
         private void setComboTables(string databaseName, bool direction) {
-            Exception err = null;
-
             if (_isLoading) {
                 return;
             }
@@ -112,8 +107,7 @@ namespace ScriptBuilder {
                     comboBoxTables.DataSource = null;
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception("Setting combo for tables", err);
+                throw new Exception("Setting combo for tables", ex);
             } finally {
                 _isLoading = false;
             }
@@ -123,8 +117,6 @@ namespace ScriptBuilder {
         /// column for the key images.
         /// </summary>
         private void setGridColumns(string tableName, bool direction) {
-            Exception err = null;
-
             if (_isLoading) {
                 return;
             }
@@ -138,8 +130,7 @@ namespace ScriptBuilder {
                     dataGridViewColumns.DataSource = null;
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception("Setting grid columns", err);
+                throw new Exception("Setting grid columns", ex);
             }
         }
 
@@ -150,7 +141,6 @@ namespace ScriptBuilder {
         /// </summary>
         private void comboBoxTables_SelectedIndexChanged(object sender, EventArgs e) {
             string tableName = null;
-            Exception err = null;
             DataRowView row = null;
 
             if(_isLoading) {
@@ -165,14 +155,12 @@ namespace ScriptBuilder {
                     setGridColumns(tableName, true);
                 }
             } catch (Exception ex) {
-                err = ex;
-                ErrorHandler.DisplayError(err);
+                ErrorHandler.DisplayError(ex);
             }
         }
 
         private void comboBoxDatabases_SelectedIndexChanged(object sender, EventArgs e) {
             string database = null;
-            Exception err = null;
             DataRowView row = null;
 
             if (_isLoading) {
@@ -190,8 +178,7 @@ namespace ScriptBuilder {
                     setComboTables(database, true);
                 }
             } catch (Exception ex) {
-                err = ex;
-                ErrorHandler.DisplayError(err);
+                ErrorHandler.DisplayError(ex);
             }
         }
 
@@ -254,28 +241,23 @@ namespace ScriptBuilder {
         }
 
         private void buttonSelectAll_Click(object sender, EventArgs e) {
-            Exception err = null;
-
             try {
                 foreach (DataGridViewRow row in dataGridViewColumns.Rows) {
                     (row.Cells[0] as DataGridViewCheckBoxCell).Value = true;
                 }
             } catch (Exception ex) {
-                err = ex;
-                ErrorHandler.DisplayError(err);
+                ErrorHandler.DisplayError(ex);
             }
         }
 
 
         private void buttonSetFile_Click(object sender, EventArgs e) {
-            Exception err = null;
             try {
                 if (saveFileDialogOutput.ShowDialog() == DialogResult.OK) {
                     textBoxSaveAs.Text = saveFileDialogOutput.FileName;
                 }
             } catch (Exception ex) {
-                err = ex;
-                ErrorHandler.DisplayError(err);
+                ErrorHandler.DisplayError(ex);
             }
         }
         /// <summary>
@@ -284,7 +266,6 @@ namespace ScriptBuilder {
         /// </summary>
         private bool validated(ref string msg) {
             bool value = true;
-            Exception err = null;
             msg = "";
 
             try {
@@ -316,8 +297,7 @@ namespace ScriptBuilder {
                     value = false;
                 }
             } catch (Exception ex) {
-                err = ex;
-                throw new Exception("Validating form", err);
+                throw new Exception("Validating form", ex);
             }
             return value;
         }
