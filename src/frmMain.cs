@@ -208,7 +208,7 @@ namespace ScriptBuilder {
                     foreach (DataGridViewRow row in dataGridViewColumns.Rows) {
                         // colSelected stores the strings "true"/"false". Convert.ToBoolean accepts
                         // those strings and turns null into false.
-                        if (Convert.ToBoolean((row.Cells[0] as DataGridViewCheckBoxCell).Value) == true) {
+                        if (Convert.ToBoolean(row.Cells[0].Value)) {
                             string customValue;
                             if(row.Cells[3].Value == null) {
                                 customValue = "";
@@ -216,7 +216,7 @@ namespace ScriptBuilder {
                                 customValue = row.Cells[3].Value.ToString();
                             }
                             cm.addColumn((row.DataBoundItem as DataRowView).Row, customValue,
-                                                        Convert.ToBoolean((row.Cells[4] as DataGridViewCheckBoxCell).Value));
+                                                        Convert.ToBoolean(row.Cells[4].Value));
                         }
                     }
 
@@ -243,7 +243,7 @@ namespace ScriptBuilder {
         private void buttonSelectAll_Click(object sender, EventArgs e) {
             try {
                 foreach (DataGridViewRow row in dataGridViewColumns.Rows) {
-                    (row.Cells[0] as DataGridViewCheckBoxCell).Value = true;
+                    row.Cells[0].Value = true;
                 }
             } catch (Exception ex) {
                 ErrorHandler.DisplayError(ex);
@@ -287,7 +287,7 @@ namespace ScriptBuilder {
                 bool haveOne = false;
                 // The loop stops at the first ticked row, since one is enough.
                 for (int i = 0; i < dataGridViewColumns.Rows.Count; i++) {
-                    if (Convert.ToBoolean((dataGridViewColumns.Rows[i].Cells[0] as DataGridViewCheckBoxCell).Value)) {
+                    if (Convert.ToBoolean(dataGridViewColumns.Rows[i].Cells[0].Value)) {
                         haveOne = true;
                         break;
                     }
@@ -372,9 +372,9 @@ namespace ScriptBuilder {
             for (int i = 0; i < dataGridViewColumns.Rows.Count; i++) {
                 row = dataGridViewColumns.Rows[i];
                 if (Convert.ToBoolean((row.DataBoundItem as DataRowView).Row["id_col"])) {
-                    (dataGridViewColumns.Rows[i].Cells["colUID"] as DataGridViewImageCell).Value = imageListKeys.Images[0];
+                    dataGridViewColumns.Rows[i].Cells["colUID"].Value = imageListKeys.Images[0];
                 } else {
-                    (dataGridViewColumns.Rows[i].Cells["colUID"] as DataGridViewImageCell).Value = imageListKeys.Images[1];
+                    dataGridViewColumns.Rows[i].Cells["colUID"].Value = imageListKeys.Images[1];
                 }
             }
         }
