@@ -54,15 +54,15 @@ namespace ScriptBuilder {
         /// raises SelectedIndexChanged, and the flag keeps the handlers from reacting to that
         /// binding.
         /// </summary>
-        private void setComboDB(bool direction) {
+        private void setComboDB(bool enable) {
             if(_isLoading) {
                 return;
             }
 
             try {
-                comboBoxDatabases.Enabled = direction;
+                comboBoxDatabases.Enabled = enable;
 
-                if (direction) {
+                if (enable) {
                     // The flag is raised before DataSource is assigned, so the
                     // SelectedIndexChanged events fired during binding are ignored by
                     // comboBoxDatabases_SelectedIndexChanged.
@@ -87,15 +87,15 @@ namespace ScriptBuilder {
         /// Same loading guard as setComboDB. Passing false clears and disables the combo whatever
         /// databaseName holds.
         /// </summary>
-        private void setComboTables(string databaseName, bool direction) {
+        private void setComboTables(string databaseName, bool enable) {
             if (_isLoading) {
                 return;
             }
 
             try {
-                comboBoxTables.Enabled = direction;
+                comboBoxTables.Enabled = enable;
 
-                if (direction) {
+                if (enable) {
                     _isLoading = true;
                     comboBoxTables.DataSource = dba.getTables(databaseName);
                     comboBoxTables.DisplayMember = "name";
@@ -116,15 +116,15 @@ namespace ScriptBuilder {
         /// The DataTable from getColumns must hold a "name" column for colTarget and an "id_col"
         /// column for the key images.
         /// </summary>
-        private void setGridColumns(string tableName, bool direction) {
+        private void setGridColumns(string tableName, bool enable) {
             if (_isLoading) {
                 return;
             }
 
             try {
-                dataGridViewColumns.Enabled = direction;
+                dataGridViewColumns.Enabled = enable;
 
-                if (direction) {
+                if (enable) {
                     dataGridViewColumns.DataSource = dba.getColumns(tableName);
                 } else {
                     dataGridViewColumns.DataSource = null;
