@@ -227,10 +227,10 @@ namespace ScriptBuilder {
                         linkLabelViewFile.Visible = true;
                     }
 
-                    using (System.IO.StreamWriter _file = new System.IO.StreamWriter(textBoxSaveAs.Text)) {
-                        _file.Write(sqlText);
-                        _file.Flush();
-                        _file.Close();
+                    using (System.IO.StreamWriter file = new System.IO.StreamWriter(textBoxSaveAs.Text)) {
+                        file.Write(sqlText);
+                        file.Flush();
+                        file.Close();
                     }
 
                     MessageBox.Show("Done.");
